@@ -13,16 +13,16 @@ namespace DORDALIX.Base.Modules
 
             // GetProperties() with no flags returns public instance and static properties,
             // including inherited ones; a property hidden with "new" can appear twice by name,
-            // making Add throw.
+            // and only the first one found, the one the class itself shows, is kept.
             foreach(var property in analyzedClass.GetProperties())
             {
                 // Passing true also collects attributes inherited from base declarations; only
                 // each attribute's type is kept, so repeated attributes of one kind yield
                 // duplicate entries.
-                var attributes = property.GetCustomAttributes(true)
+                var attributes = Attribute.GetCustomAttributes(property, true)
                     .Select(x => x.GetType()).ToList();
                 var propertyAnalyze = new PropertyAnalyze(property.Name, property.PropertyType, attributes);
-                output.Add(property.Name, propertyAnalyze);
+                output.TryAdd(property.Name, propertyAnalyze);
             }
 
             return output;
