@@ -1,3 +1,4 @@
+using System.Security.Cryptography;
 using DORDALIX.Security;
 using Xunit;
 
@@ -31,6 +32,11 @@ namespace DORDALIX.Tests
 
             Assert.True(SecureSign.Decrypt(salt, hash, "s3cret"));
             Assert.False(SecureSign.Decrypt(salt, hash, "s3cret!"));
+            Assert.Equal(16, salt.Length);
+            Assert.NotEqual(Rfc2898DeriveBytes.Pbkdf2("s3cret", salt, 1000, HashAlgorithmName.SHA1, 256), hash);
+            var oldSalt = new byte[8];
+            var oldHash = Rfc2898DeriveBytes.Pbkdf2("s3cret", oldSalt, 1000, HashAlgorithmName.SHA1, 256);
+            Assert.True(SecureSign.Decrypt(oldSalt, oldHash, "s3cret"));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DORDALIX.Security
             byte[] Salt;
             if (salt == null)
             {
-                Salt = new byte[8];
+                Salt = new byte[16];
                 using RNGCryptoServiceProvider rng = new ();
                     rng.GetBytes(Salt);
             }
@@ -19,7 +19,10 @@ namespace DORDALIX.Security
             {
                 Salt = salt;
             }
-            Rfc2898DeriveBytes Password = new (pass, Salt);
+            // An 8-byte salt comes from an earlier SHA-1, 1000-iteration hash, which still verifies.
+            using Rfc2898DeriveBytes Password = Salt.Length == 8
+                ? new (pass, Salt)
+                : new (pass, Salt, 210000, HashAlgorithmName.SHA512);
             Password.Reset();
             return (Salt, Password.GetBytes(256));
         }
