@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
 
 namespace DORDALIX.Security
@@ -11,16 +10,16 @@ namespace DORDALIX.Security
             string buff = "";
             if (message != null)
             {
-                int t = RandomNumberGenerator.GetInt32(170, 751);
-                buff += (char)t;
-                foreach (char i in message)
+                int offset = RandomNumberGenerator.GetInt32(170, 751);
+                buff += (char)offset;
+                foreach (char symbol in message)
                 {
-                    foreach (char j in ((int)i).ToString())
+                    foreach (char digit in ((int)symbol).ToString())
                     {
-                        int.TryParse(j.ToString(), out var f);
-                        buff += (char)(f + t);
+                        int.TryParse(digit.ToString(), out var value);
+                        buff += (char)(value + offset);
                     }
-                    buff += (char)(t + 10);
+                    buff += (char)(offset + 10);
                 }
             }
             return buff;
@@ -30,19 +29,18 @@ namespace DORDALIX.Security
             string buff = "";
             if (message != null && message.Length > 0)
             {
-                int t = (int)message[0];
-                var ar = message.Substring(1, message.Length - 1).Split((char)(t + 10));
-                foreach (var s in ar)
+                int offset = message[0];
+                var codes = message.Substring(1, message.Length - 1).Split((char)(offset + 10));
+                foreach (var code in codes)
                 {
-                    int b = 0;
-                    foreach (var i in s)
+                    int symbol = 0;
+                    foreach (var digit in code)
                     {
-                        int c = (int)i;
-                        b = 10 * b + (c - t);
+                        symbol = 10 * symbol + (digit - offset);
                     }
-                    if (b != 0)
+                    if (symbol != 0)
                     {
-                        buff += ((char)b).ToString();
+                        buff += (char)symbol;
                     }
                 }
             }
