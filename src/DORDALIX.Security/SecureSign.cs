@@ -13,18 +13,18 @@ namespace DORDALIX.Security
             {
                 Salt = new byte[16];
                 using RNGCryptoServiceProvider rng = new ();
-                    rng.GetBytes(Salt);
+                rng.GetBytes(Salt);
             }
             else
             {
                 Salt = salt;
             }
             // An 8-byte salt comes from an earlier SHA-1, 1000-iteration hash, which still verifies.
-            using Rfc2898DeriveBytes Password = Salt.Length == 8
+            using Rfc2898DeriveBytes pbkdf2 = Salt.Length == 8
                 ? new (pass, Salt)
                 : new (pass, Salt, 210000, HashAlgorithmName.SHA512);
-            Password.Reset();
-            return (Salt, Password.GetBytes(256));
+            pbkdf2.Reset();
+            return (Salt, pbkdf2.GetBytes(256));
         }
         public static bool Decrypt(byte[] salt, byte[] hash, string pass)
         {
