@@ -10,16 +10,16 @@ namespace DORDALIX.Security
             string buff = "";
             if (message != null)
             {
-                int offset = RandomNumberGenerator.GetInt32(170, 751);
-                buff += (char)offset;
-                foreach (char symbol in message)
+                int t = RandomNumberGenerator.GetInt32(170, 751);
+                buff += (char)t;
+                foreach (char i in message)
                 {
-                    foreach (char digit in ((int)symbol).ToString())
+                    foreach (char j in ((int)i).ToString())
                     {
-                        int.TryParse(digit.ToString(), out var value);
-                        buff += (char)(value + offset);
+                        int.TryParse(j.ToString(), out var f);
+                        buff += (char)(f + t);
                     }
-                    buff += (char)(offset + 10);
+                    buff += (char)(t + 10);
                 }
             }
             return buff;
@@ -29,18 +29,18 @@ namespace DORDALIX.Security
             string buff = "";
             if (message != null && message.Length > 0)
             {
-                int offset = message[0];
-                var codes = message.Substring(1, message.Length - 1).Split((char)(offset + 10));
-                foreach (var code in codes)
+                int t = (int)message[0];
+                var ar = message.Substring(1, message.Length - 1).Split((char)(t + 10));
+                foreach (var s in ar)
                 {
-                    int symbol = 0;
-                    foreach (var digit in code)
+                    int b = 0;
+                    foreach (var i in s)
                     {
-                        symbol = 10 * symbol + (digit - offset);
+                        b = 10 * b + (i - t);
                     }
-                    if (symbol != 0)
+                    if (b != 0)
                     {
-                        buff += (char)symbol;
+                        buff += ((char)b).ToString();
                     }
                 }
             }
